@@ -1,0 +1,9 @@
+using eTaxGo.Domain.Core.Models;
+
+namespace eTaxGo.Core.Domain.ViewModels;
+/// <summary>
+/// Same shape as a tax invoice, adding no fields.
+/// </summary>
+public class DebitNoteViewModel : TaxInvoiceViewModel
+{
+}
