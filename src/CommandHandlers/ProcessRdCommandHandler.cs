@@ -149,7 +149,7 @@ public class ProcessRdCommandHandler : CommandHandler,
             if (taskDetail.RdstatusId == 4002) //4002: รอ RD ตอบกลับ
             {
                 eventHistoryType = EventHistoryType.RdWaiting;
-                await eventBus.PublishAsync(new HandleRDResponseOneHoursEvent(lastDeliveryReport.ConversationId, lastDeliveryReport.MessageId, company.TaxId), false);
+                await eventBus.PublishAsync(new HandleRDResponseOneHoursEvent(lastDeliveryReport.ConversationId, lastDeliveryReport.MessageId, company.TaxId, 1), false);
             }
         }
 
@@ -163,7 +163,7 @@ public class ProcessRdCommandHandler : CommandHandler,
             taskDetail.CompanyCode,
             eventHistoryType,
             UserHistoryType.Rd,
-            message: lastDeliveryReport.Message
+            description: lastDeliveryReport.Message
            );
         }
 

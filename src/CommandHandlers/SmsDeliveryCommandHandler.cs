@@ -183,7 +183,7 @@ public class SmsDeliveryCommandHandler : CommandHandler,
                 taskDetail.CompanyCode,
                 EventHistoryType.SendSmsFailed,
                 UserHistoryType.System,
-                message: request.Message
+                description: request.Message
             );
         }
 

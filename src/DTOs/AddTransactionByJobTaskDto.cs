@@ -1,7 +1,7 @@
 using eTaxGo.Domain.Core.Enums;
 using eTaxGo.Core.Domain.ViewModels;
 using eTaxGo.Domain.Core.Models;
-using static eTaxGo.Core.Domain.Models.Enums;
+using eTaxGo.Core.Domain.Models.Enums;
 
 namespace eTaxGo.Core.Domain.DTOs
 {

@@ -1,13 +1,10 @@
 #nullable disable
 using eTaxGo.Domain.Core.Commands;
 using eTaxGo.Domain.Core.Interfaces;
-using eTaxGo.Domain.Core.Models.XmlRequest;
 using eTaxGo.Domain.Core.ViewModels;
 using IdentityModel.Client;
 using System.Threading;
 using System.Threading.Tasks;
-using TKSLibrary.RabbitMQ.eTaxGo.Commands;
-using TKSLibrary.RabbitMQ.eTaxGo.Events;
 
 namespace eTaxGo.Core.Domain.Interfaces;
 

@@ -1,5 +1,4 @@
 using eTaxGo.Core.Domain.Models.Enums;
-using eTaxGo.Core.Domain.Models.Extensions;
 
 namespace eTaxGo.Core.Domain.ViewModels.JobTaskDetailHistory;
 /// <summary>

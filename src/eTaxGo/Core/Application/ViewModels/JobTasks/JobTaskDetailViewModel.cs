@@ -32,8 +32,8 @@ public class JobTaskDetailViewModel : Schedulable
     /// <summary>
     /// Every status starts at Waiting, so a freshly built row reads as pending until set.
     /// </summary>
-    public PdfStatus PdfStatus { get; set; } = PdfStatus.Waiting;
-    public XmlStatus XmlStatus { get; set; } = XmlStatus.Waiting;
+    public PdfStatus PdfStatus { get; set; } = PdfStatus.WaitingGeneratePDF;
+    public XmlStatus XmlStatus { get; set; } = XmlStatus.WaitingGenerateXML;
 
     public DeliveryStatus DeliveryStatus { get; set; } = DeliveryStatus.Waiting;
     /// <summary>

@@ -1,0 +1,6 @@
+namespace eTaxGo.Core.Domain.Entities
+{
+    public class CustomerDetail
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace eTaxGo.Core.Domain.Interfaces
+{
+    public interface IStorageService
+    {
+    }
+}

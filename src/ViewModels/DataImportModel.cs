@@ -1,0 +1,6 @@
+namespace eTaxGo.Core.Domain.ViewModels
+{
+    public class DataImportModel
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace eTaxGo.Core.Domain.ViewModels;
+/// <summary>
+/// Same shape as a tax invoice, adding no fields.
+/// </summary>
+public class DeliveryOrderAndTaxInvoiceViewModel : TaxInvoiceViewModel
+{
+}

@@ -1,0 +1,9 @@
+namespace eTaxGo.Core.Domain.ViewModels;
+
+public static class ETaxGoConfiguration
+{
+    /// <summary>
+    /// Salt of the key derivation in EncryptionHelper.
+    /// </summary>
+    public static readonly byte[] salt = [0x45, 0x54, 0x61, 0x78, 0x47, 0x6F, 0x53, 0x61, 0x6C, 0x74, 0x31, 0x36, 0x42, 0x79, 0x74, 0x65];
+}

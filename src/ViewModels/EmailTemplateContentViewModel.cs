@@ -1,0 +1,5 @@
+namespace eTaxGo.Core.Domain.ViewModels;
+
+public class EmailTemplateContentViewModel
+{
+}

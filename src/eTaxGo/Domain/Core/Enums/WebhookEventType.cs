@@ -1,0 +1,8 @@
+namespace eTaxGo.Domain.Core.Enums
+{
+    public enum WebhookEventType
+    {
+        DocumentApproved,
+        NotificationSentSuccess
+    }
+}

@@ -1,0 +1,10 @@
+namespace eTaxGo.Domain.Core.Interfaces
+{
+    public interface IUnitOfWork : IDisposable
+    {
+        /// <summary>
+        /// Saves the pending changes; false when nothing could be saved.
+        /// </summary>
+        bool Commit();
+    }
+}

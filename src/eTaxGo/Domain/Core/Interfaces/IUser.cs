@@ -1,0 +1,6 @@
+namespace eTaxGo.Domain.Core.Interfaces
+{
+    public interface IUser
+    {
+    }
+}

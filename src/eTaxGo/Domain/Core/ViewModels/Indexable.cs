@@ -1,0 +1,6 @@
+namespace eTaxGo.Domain.Core.ViewModels
+{
+    public class Indexable
+    {
+    }
+}
