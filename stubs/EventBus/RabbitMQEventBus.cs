@@ -74,6 +74,7 @@ namespace EventBus
             var name = typeof(TEvent).Name;
             _subscriptions[name] = (typeof(TEvent), InvokeHandler<TEvent, THandler>);
             SubscribeAsync(name).GetAwaiter().GetResult();
+            _logger.LogInformation("Subscribed {Handler} to {Event}", typeof(THandler).Name, name);
         }
 
         private async Task SubscribeAsync(string routingKey)
