@@ -16,7 +16,7 @@ namespace eTaxGo.Core.Domain.Validations
             RuleFor(x => x.DocumentNo).NotEmpty();
             RuleFor(x => x.ConversationId).NotEmpty();
             RuleFor(x => x.TelNo).NotEmpty();
-            RuleFor(x => x.IsSuccess).NotEmpty();
+            RuleFor(x => x.IsSuccess).NotNull();
         }
     }
 }
