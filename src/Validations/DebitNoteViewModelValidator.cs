@@ -49,6 +49,6 @@ public class DebitNoteViewModelValidator : AbstractValidator<DebitNoteViewModel>
                 decimal.TryParse(model.GrandTotal, out var grandTotal) &&
                 decimal.TryParse(model.DifferenceAmount, out var differenceAmount) &&
                 differenceAmount == (grandTotal - originalAmount))
-            .WithMessage("DifferenceAmount must be equal to OriginalAmount minus GrandTotal.");
+            .WithMessage("DifferenceAmount must be equal to GrandTotal minus OriginalAmount.");
     }
 }

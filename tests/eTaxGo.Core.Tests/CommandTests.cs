@@ -131,7 +131,7 @@ public class CommandTests
     [InlineData(4003, 9999, EventHistoryType.RdApproved, "WebhookNotificationEvent")]
     [InlineData(4004, 9401, EventHistoryType.RdRejected, null)]
     [InlineData(4002, 4002, EventHistoryType.RdWaiting, "HandleRDResponseOneHoursEvent")]
-    public async Task RdTaxInvoiceResponseAppliesTheLatestReport(int reportStatus, int detailStatus, EventHistoryType history, string published)
+    public async Task RdTaxInvoiceResponseAppliesTheLatestReport(int reportStatus, int detailStatus, EventHistoryType history, string? published)
     {
         using var host = new TestHost();
         host.Seed([.. Seed.Document(), new RdDeliveryReport { ConversationId = "conv-1", MessageId = "m1", StatusId = reportStatus, Message = "RD says", DateModified = DateTime.Now }]);

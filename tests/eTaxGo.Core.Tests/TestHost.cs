@@ -143,7 +143,7 @@ public sealed class RdGateway : IDisposable
         Url = $"http://127.0.0.1:{port}/";
 
         var dir = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/RdService/bin",
-            new DirectoryInfo(AppContext.BaseDirectory).Parent!.Parent!.Name, "net10.0"));
+            Path.GetFileName(Path.GetDirectoryName(AppContext.BaseDirectory.TrimEnd('/'))), "net10.0"));
         var start = new ProcessStartInfo("dotnet", Path.Combine(dir, "RdService.dll")) { WorkingDirectory = dir };
         start.Environment["Urls"] = Url;
         start.Environment["RdService__AnswersFile"] = AnswersFile;
@@ -165,11 +165,16 @@ public sealed class RdGateway : IDisposable
         throw new InvalidOperationException("The RD gateway stand-in did not start.");
     }
 
-    public void Answer(string conversationId, string messageId) =>
-        File.WriteAllText(AnswersFile, $$"""
-            [{"ConversationId":"{{conversationId}}","MessageId":"{{messageId}}",
-              "Data":[{"Response":"accepted","ValidateTime":"2026-01-01 00:00:05","SendDate":"2026-01-01T00:00:00"}]}]
-            """);
+    /// <summary>
+    /// Makes the stand-in hold an accepted answer for each conversation and message.
+    /// </summary>
+    public void Answer(params (string ConversationId, string MessageId)[] messages) =>
+        File.WriteAllText(AnswersFile, Newtonsoft.Json.JsonConvert.SerializeObject(messages.Select(m => new
+        {
+            m.ConversationId,
+            m.MessageId,
+            Data = new[] { new { Response = "accepted", ValidateTime = "2026-01-01 00:00:05", SendDate = new DateTime(2026, 1, 1) } }
+        })));
 
     public void Dispose()
     {
