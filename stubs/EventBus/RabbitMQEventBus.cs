@@ -133,25 +133,16 @@ namespace EventBus
             where TEvent : IntegrationEvent
             where THandler : IIntegrationEventHandler<TEvent>
         {
-            // A handler resolved from DI is disposed with the scope; one built here is disposed here.
-            var fromContainer = services.GetService<THandler>();
-            IIntegrationEventHandler<TEvent> handler = fromContainer ?? ActivatorUtilities.CreateInstance<THandler>(services);
-            try
-            {
-                var task = handler.Handle((TEvent)@event);
-                if (task != null) await task;
-            }
-            finally
-            {
-                if (fromContainer == null) (handler as IDisposable)?.Dispose();
-            }
+            // Handlers are registered in DI and disposed with the scope; a null task counts as done.
+            var task = services.GetRequiredService<THandler>().Handle((TEvent)@event);
+            if (task != null) await task;
         }
 
         public void Dispose()
         {
-            try { _consumerChannel?.Dispose(); } catch (Exception ex) { _logger.LogDebug(ex, "Closing consumer channel"); }
-            try { _publishChannel?.Dispose(); } catch (Exception ex) { _logger.LogDebug(ex, "Closing publish channel"); }
-            try { _connection?.Dispose(); } catch (Exception ex) { _logger.LogDebug(ex, "Closing connection"); }
+            _consumerChannel?.Dispose();
+            _publishChannel?.Dispose();
+            _connection?.Dispose();
             _lock.Dispose();
             GC.SuppressFinalize(this);
         }

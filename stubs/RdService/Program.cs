@@ -27,8 +27,6 @@ app.MapPost("/api/gen-authenticate", (AuthRequest? req) =>
     var lifetime = config.GetValue("RdService:TokenLifetimeSeconds", 1800);
     var token = Convert.ToHexString(RandomNumberGenerator.GetBytes(32)).ToLowerInvariant();
     tokens[token] = DateTime.UtcNow.AddSeconds(lifetime);
-    foreach (var (t, exp) in tokens) // drop expired tokens
-        if (exp <= DateTime.UtcNow) tokens.TryRemove(t, out _);
     return Results.Json(new RdReply(true, "T001", "Success", token));
 });
 
@@ -55,16 +53,7 @@ List<Answer> LoadAnswers()
         path = Path.Combine(app.Environment.ContentRootPath, path);
     if (!File.Exists(path))
         return [];
-    try
-    {
-        return JsonSerializer.Deserialize<List<Answer>>(File.ReadAllText(path), fileJson) ?? [];
-    }
-    catch (Exception e) when (e is IOException or JsonException)
-    {
-        // The file may be mid-rewrite by a test; treat it as "no answer yet" for this call.
-        app.Logger.LogWarning(e, "Could not read answers file {Path}", path);
-        return [];
-    }
+    return JsonSerializer.Deserialize<List<Answer>>(File.ReadAllText(path), fileJson) ?? [];
 }
 
 record AuthRequest(string? Username, string? Password);
