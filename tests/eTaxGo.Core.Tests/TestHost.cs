@@ -130,6 +130,19 @@ public sealed class BrokerProbe(IConnection connection, IChannel channel, string
 /// </summary>
 public sealed class RdGateway : IDisposable
 {
+    /// <summary>
+    /// The stand-in is built once per test run, into a folder of its own.
+    /// </summary>
+    private static readonly Lazy<string> Built = new(() =>
+    {
+        var output = Directory.CreateTempSubdirectory("etaxgo-rdservice-").FullName;
+        var project = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/RdService/RdService.csproj"));
+        using var build = Process.Start(new ProcessStartInfo("dotnet", $"build \"{project}\" -o \"{output}\"") { RedirectStandardOutput = true })!;
+        build.StandardOutput.ReadToEnd();
+        build.WaitForExit();
+        return build.ExitCode == 0 ? output : throw new InvalidOperationException("The RD gateway stand-in did not build.");
+    });
+
     private readonly Process process;
     public string Url { get; }
     public string AnswersFile { get; } = Path.Combine(Directory.CreateTempSubdirectory("etaxgo-rd-").FullName, "answers.json");
@@ -142,9 +155,7 @@ public sealed class RdGateway : IDisposable
         listener.Stop();
         Url = $"http://127.0.0.1:{port}/";
 
-        var dir = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/RdService/bin",
-            Path.GetFileName(Path.GetDirectoryName(AppContext.BaseDirectory.TrimEnd('/'))), "net10.0"));
-        var start = new ProcessStartInfo("dotnet", Path.Combine(dir, "RdService.dll")) { WorkingDirectory = dir };
+        var start = new ProcessStartInfo("dotnet", Path.Combine(Built.Value, "RdService.dll")) { WorkingDirectory = Built.Value };
         start.Environment["Urls"] = Url;
         start.Environment["RdService__AnswersFile"] = AnswersFile;
         process = Process.Start(start)!;
