@@ -84,12 +84,9 @@ namespace eTaxGo.Core.Domain
 	    {
 		    return null;
 	    }
-        /// <summary>
-        /// Returns a null task rather than a task holding null, so awaiting it throws.
-        /// </summary>
         public Task<User?> LoadUser()
         {
-            return null;
+            return Task.FromResult<User?>(null);
         }
     }
     /// <summary>

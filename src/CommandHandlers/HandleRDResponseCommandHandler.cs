@@ -472,12 +472,12 @@ namespace eTaxGo.Core.Domain.CommandHandlers
                     return null;
                 }
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!cancellationToken.IsCancellationRequested)
             {
-                // Any error in the Redis path, including a failed token request made while holding
-                // the lock, lands here and triggers one direct token request. A token obtained
-                // this way is not cached, so every later call asks for a new one until Redis works
-                // again.
+                // Any error in the Redis path but the caller's cancellation, including a failed
+                // token request made while holding the lock, lands here and triggers one direct
+                // token request. A token obtained this way is not cached, so every later call asks
+                // for a new one until Redis works again.
                 _logger.LogError(ex,
                     "Error acquiring RD token for companyFlag: {CompanyFlag} - Redis may be unavailable, falling back to direct token request",
                     companyFlag);

@@ -232,7 +232,7 @@ namespace eTaxGo.Core.Domain.Helpers
                         {"Header.SellerTradeParty.CountryId", "Seller Country"},
                         {"Header.SellerTradeParty.Postcode", "Seller Postal Code"},
                         {"Header.SellerTradeParty.BuildingNumber", "Seller Building Number"},
-                        {"Header.SellerTradeParty.BuildingName", ""},
+                        {"Header.SellerTradeParty.BuildingName", "Seller Building Name"},
                         {"Header.SellerTradeParty.AddressLine1", "Seller Address"},
                         {"Header.SellerTradeParty.AddressLine2", "Seller Address Line 2"},
                         {"DeliveryInfo.TemplateToken", "Template Token"},

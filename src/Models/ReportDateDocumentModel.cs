@@ -5,23 +5,19 @@ using System.ComponentModel.DataAnnotations;
 namespace eTaxGo.Core.Domain.Models;
 
 /// <summary>
-/// Daily report row. Several members are get-only with no setter or constructor, so they stay at
-/// their default values in this type.
+/// Daily report row.
 /// </summary>
 public class ReportDateDocumentModel : Indexable
 {
-    public string CompanyCode { get; }
+    public string CompanyCode { get; set; }
     public string CompanyName { get; set; }
     public string ProductCode { get; set; }
     public string TemplateNo { get; set; }
     public string ProductName { get; set; }
     public string DocumentType { get; set; }
-    /// <summary>
-    /// Get-only with no initializer, so it always reads as DateTime.MinValue here.
-    /// </summary>
-    public DateTime DateDocument { get; }
-    public int TransactionQty { get; }
-    public decimal TotalPrice { get; }
-    public decimal TotalVat { get; }
-    public decimal TotalAmount { get; }
+    public DateTime DateDocument { get; set; }
+    public int TransactionQty { get; set; }
+    public decimal TotalPrice { get; set; }
+    public decimal TotalVat { get; set; }
+    public decimal TotalAmount { get; set; }
 }

@@ -85,25 +85,25 @@ namespace eTaxGo.Core.Domain.Validations
                         "NIDN" => "For CustomerType NIDN, TaxID must be exactly 13 characters.",
                         "CCPT" => "For CustomerType CCPT, TaxID must be 6 or 9 characters.",
                         _ => "Invalid CustomerType or TaxID format."
-                    });
+                    }).When(x => x.BuyerDetail != null);
 
             RuleFor(x => x.BuyerDetail.CustomerName)
-                .NotEmpty().WithMessage("CustomerName is required.");
+                .NotEmpty().WithMessage("CustomerName is required.").When(x => x.BuyerDetail != null);
 
             RuleFor(x => x.BuyerDetail.Address)
-                .NotEmpty().WithMessage("Address is required.");
+                .NotEmpty().WithMessage("Address is required.").When(x => x.BuyerDetail != null);
 
             RuleFor(x => x.BuyerDetail.Province)
-                .NotEmpty().WithMessage("Province is required.");
+                .NotEmpty().WithMessage("Province is required.").When(x => x.BuyerDetail != null);
 
             RuleFor(x => x.BuyerDetail.District)
-                .NotEmpty().WithMessage("District is required.");
+                .NotEmpty().WithMessage("District is required.").When(x => x.BuyerDetail != null);
 
             RuleFor(x => x.BuyerDetail.SubDistrict)
-                .NotEmpty().WithMessage("SubDistrict is required.");
+                .NotEmpty().WithMessage("SubDistrict is required.").When(x => x.BuyerDetail != null);
 
             RuleFor(x => x.BuyerDetail.PostCode)
-                .NotEmpty().WithMessage("PostCode is required.");
+                .NotEmpty().WithMessage("PostCode is required.").When(x => x.BuyerDetail != null);
 
             // Each item runs through a fresh DocumentValidators built with the invoice's
             // IncludedVAT flag, so one line total check can read the parent setting. Item failures

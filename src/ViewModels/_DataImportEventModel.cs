@@ -54,8 +54,7 @@ namespace eTaxGo.Core.Domain.ViewModels
 
         public string? ChannelAccessToken { get; set; }
         /// <summary>
-        /// Shallow copy. The strings are immutable, but both lists stay shared with the source, and
-        /// only the properties listed in the initializer reach the new object.
+        /// Shallow copy. The strings are immutable, but both lists stay shared with the source.
         /// </summary>
         public DeliveryInfo Clone()
         {
@@ -78,7 +77,10 @@ namespace eTaxGo.Core.Domain.ViewModels
                 Custom03 = this.Custom03,
                 Custom04 = this.Custom04,
                 Custom05 = this.Custom05,
-                CustomAction = this.CustomAction
+                CustomAction = this.CustomAction,
+                CompanyCode = this.CompanyCode,
+                JobTaskRequestId = this.JobTaskRequestId,
+                ChannelAccessToken = this.ChannelAccessToken
             };
         }
     }
@@ -99,9 +101,6 @@ namespace eTaxGo.Core.Domain.ViewModels
         public string Subject { get; set; }
         public string Content { get; set; }
         public string? LanguageCode { get; set; }
-        /// <summary>
-        /// Copies only the properties listed below into a new instance.
-        /// </summary>
         public HExchangedDocument Clone()
         {
             return new HExchangedDocument
@@ -114,7 +113,8 @@ namespace eTaxGo.Core.Domain.ViewModels
                 PurposeCode = this.PurposeCode,
                 CreationDateTime = this.CreationDateTime,
                 Subject = this.Subject,
-                Content = this.Content
+                Content = this.Content,
+                LanguageCode = this.LanguageCode
             };
         }
     }

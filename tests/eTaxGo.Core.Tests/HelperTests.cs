@@ -134,8 +134,14 @@ public class HelperTests
         Assert.Equal("EDocTask/detail?jobOrderNo=J1&accountNo=A+B&documentNo=D%2F1", Ops.EDocTaskGetDetail("J1", "A B", "D/1"));
         Assert.Equal("EDocTask/detail/any-task?jobOrderNo=J1", Ops.EDocTaskGetAnyDetail("J1"));
         Assert.Equal("EDocTask/detail/any-task?jobOrderNo=J1&documentNo=D%2F1", Ops.EDocTaskGetAnyDetail("J1", documentNo: "D/1"));
-        Assert.Equal("DocOneFile/v2/info?companyCode=C&productCode=P&fileCycle=2025-01-02&fileNames=a&fileNames=b",
-            Ops.DocOneFileInfoV2("C", "P", new DateTime(2025, 1, 2), ["a", "b"]));
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("th-TH"); // a Thai server keeps the Gregorian year in the query
+        try
+        {
+            Assert.Equal("DocOneFile/v2/info?companyCode=C&productCode=P&fileCycle=2025-01-02&fileNames=a&fileNames=b",
+                Ops.DocOneFileInfoV2("C", "P", new DateTime(2025, 1, 2), ["a", "b"]));
+        }
+        finally { CultureInfo.CurrentCulture = culture; }
         Assert.Equal("EDocTask/filter?customerCode=CU&productCode=P&templateNo=T&cycle=2025-01-02 03:04:05.006&type=1",
             Ops.EDocTaskGetByCustomerProductCycle("CU", "P", "T", new DateTime(2025, 1, 2, 3, 4, 5, 6), 1));
         Assert.Equal("DocOneFile/info/f.pdf?companyCode=C", Ops.DocOneFileInfoByName("f.pdf", "C"));
@@ -153,6 +159,7 @@ public class HelperTests
         header.ExchangedDocument.Id = "INV-001";
         header.ExchangedDocument.TypeCode = "388";
         header.ExchangedDocument.IssueDateTime = "2025-01-02";
+        header.ExchangedDocument.LanguageCode = "TH";
         header.AdditionalReferencedDocument.IssueAssignedId = "INV-000";
         header.ApplicableTradeTax.CalculatedRate = "7";
         header.ApplicableTradeTax.IsIncludeVat = true;
@@ -172,5 +179,13 @@ public class HelperTests
         Assert.NotSame(header.SpecifiedTradeSettlementHeaderMonetarySummation, clone.SpecifiedTradeSettlementHeaderMonetarySummation);
         Assert.NotSame(header.Custom, clone.Custom);
         Assert.Equal(JsonConvert.SerializeObject(header), JsonConvert.SerializeObject(clone));
+    }
+
+    [Fact]
+    public void DeliveryInfo_Clone_KeepsEveryValue()
+    {
+        var info = new DeliveryInfo { EmailAddress1 = "a@example.com", CompanyCode = "C001", JobTaskRequestId = "req-1", ChannelAccessToken = "tok" };
+
+        Assert.Equal(JsonConvert.SerializeObject(info), JsonConvert.SerializeObject(info.Clone()));
     }
 }

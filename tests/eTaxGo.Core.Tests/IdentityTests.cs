@@ -62,11 +62,12 @@ public class IdentityTests
     }
 
     [Fact]
-    public void EventBusUser_ReadsIdentityFromJson()
+    public async Task EventBusUser_ReadsIdentityFromJson()
     {
         var user = new EventBusUser("""{"UserId":"u1","Username":"bob","CompanyCode":"C01"}""");
 
         Assert.Equal(("u1", "bob", "C01"), (user.UserId, user.Username, user.CompanyCode));
+        Assert.Null(await user.LoadUser());
     }
 
     [Theory]

@@ -97,6 +97,15 @@ public class ValidatorTests
         AssertResult(new TaxInvoiceViewModelValidator().Validate(model), error);
     }
 
+    [Fact]
+    public void TaxInvoice_MissingBuyerDetail_IsReported()
+    {
+        var model = Valid<TaxInvoiceViewModel>();
+        model.BuyerDetail = null;
+
+        AssertResult(new TaxInvoiceViewModelValidator().Validate(model), "BuyerDetail is required.");
+    }
+
     [Theory]
     [InlineData("Invoice")]
     [InlineData("Receipt")]
