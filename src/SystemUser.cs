@@ -169,10 +169,7 @@ namespace eTaxGo.Core.Domain
 
         public IEnumerable<Claim>? GetClaimsIdentity()
         {
-            var claims = accessor?.HttpContext?.User?.Claims;
-            if (claims != null)
-                return claims;
-            return null;
+            return accessor?.HttpContext?.User?.Claims;
         }
 
         public string? GetRemoteIpAddress()
@@ -192,8 +189,7 @@ namespace eTaxGo.Core.Domain
             if (accessor.HttpContext == null)
                 return string.Empty;
 
-            var user_agent = accessor.HttpContext?.Request?.Headers["User-Agent"].FirstOrDefault();
-            return user_agent;
+            return accessor.HttpContext?.Request?.Headers["User-Agent"].FirstOrDefault();
         }
 
         /// <summary>

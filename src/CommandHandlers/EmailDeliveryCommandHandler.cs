@@ -58,7 +58,7 @@ namespace eTaxGo.Core.Domain.CommandHandlers
 
            // Retries on SQL timeouts (number -2) and on a false Commit. Waits are retry² seconds:
            // 1, 4 and 9, so at most four attempts.
-           AsyncRetryPolicy<bool> policyWrap = Policy
+           AsyncRetryPolicy<bool> retryPolicy = Policy
                 .Handle<SqlException>(ex => ex.Number == -2)
                 .OrResult<bool>(result => !result)
                 .WaitAndRetryAsync(3, time => TimeSpan.FromSeconds(Math.Pow(time, 2)), 
@@ -96,21 +96,21 @@ namespace eTaxGo.Core.Domain.CommandHandlers
             {
                 // Each attempt maps a fresh report from the task detail, so retries do not reuse a
                 // previously built entity.
-                return await policyWrap.ExecuteAsync(async (c) =>
+                return await retryPolicy.ExecuteAsync(async (c) =>
                 {
                     var emailDeliveryReport = mapper.Map<EmailDeliveryReport>(taskDetail);
 
                     emailDeliveryReport.EmailAddress = request.EmailAddress;
                     // A product without an e-mail template stores template id 0.
                     emailDeliveryReport.EmailTemplateId = product.EmailTemplateId.HasValue ? product.EmailTemplateId.Value : 0;
-                    emailDeliveryReport.StatusId = request.Validate ? 2002 : 9202;
+                    emailDeliveryReport.StatusId = request.Validate ? (int)DeliveryStatus.QueuingSendEmail : (int)DeliveryStatus.ErrorSendEmail;
                     emailDeliveryReport.Message = request.Message;
                     emailDeliveryReport.DateSent = now;
                     emailDeliveryReport.JobOrderNo = request.JobOrderNo;
                     emailDeliveryReport.ResendRequestId = request.ResendRequestId;
                     emailDeliveryReportRepository.Add(emailDeliveryReport);
 
-                    taskDetail.EmailStatusId = request.Validate ? 2002 : 9202;
+                    taskDetail.EmailStatusId = request.Validate ? (int)DeliveryStatus.QueuingSendEmail : (int)DeliveryStatus.ErrorSendEmail;
                     taskDetail.DateModified = now;
                     // Cleared so the document is no longer marked complete after a new e-mail
                     // result.

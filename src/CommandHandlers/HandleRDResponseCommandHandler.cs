@@ -236,7 +236,7 @@ namespace eTaxGo.Core.Domain.CommandHandlers
             if (job is null) return true;
             // Status 4003 is also what ProcessSuccessResponse writes on the delivery report.
             // Either 4003 or 4004 stops any further check.
-            return job.RdstatusId == 4003 || job.RdstatusId == 4004;
+            return job.RdstatusId == (int)TransferRdStatus.Accepted || job.RdstatusId == (int)TransferRdStatus.Rejected;
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace eTaxGo.Core.Domain.CommandHandlers
 
             if (rdDeliveryReport != null)
             {
-                if (rdDeliveryReport.StatusId == 4003)
+                if (rdDeliveryReport.StatusId == (int)TransferRdStatus.Accepted)
                 {
                     _logger.LogInformation(
                         "RdDeliveryReport already processed (Status=Accepted) for {ConversationId}/{MessageId}, skipping",
@@ -288,7 +288,7 @@ namespace eTaxGo.Core.Domain.CommandHandlers
                 rdDeliveryReport.IsSuccess = true;
                 rdDeliveryReport.DateModified = now;
                 rdDeliveryReport.DateCompleted = now;
-                rdDeliveryReport.StatusId = 4003;
+                rdDeliveryReport.StatusId = (int)TransferRdStatus.Accepted;
                 _rdDeliveryReportRepository.Update(rdDeliveryReport);
                 await _rdDeliveryReportRepository.SaveChangesAsync();
 
@@ -309,7 +309,7 @@ namespace eTaxGo.Core.Domain.CommandHandlers
                     ConversationId = conversationId,
                     MessageId = messageId,
                     IsSuccess = true,
-                    StatusId = 4003,
+                    StatusId = (int)TransferRdStatus.Accepted,
                     DateSent = now,
                     DateModified = now,
                     DateCompleted = now,

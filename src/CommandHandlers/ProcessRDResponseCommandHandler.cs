@@ -104,14 +104,14 @@ public class ProcessRDResponseCommandHandler : CommandHandler,
             // a run that did work.
             if (totalProcessed == 0)
             {
-                _logger.LogWarning("ProcessRDResponse completed but no data found to process", Array.Empty<object>());
+                _logger.LogWarning("ProcessRDResponse completed but no data found to process");
                 return false;
             }
             return true;
         }
         catch (Exception ex)
         {
-            _logger.LogError(ex, "ProcessRDResponse failed", Array.Empty<object>());
+            _logger.LogError(ex, "ProcessRDResponse failed");
             return false;
         }
     }

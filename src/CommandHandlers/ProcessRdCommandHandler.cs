@@ -129,13 +129,13 @@ public class ProcessRdCommandHandler : CommandHandler,
 
         // Success maps to the detail's final status 9999 and is the only outcome that publishes a
         // webhook.
-        if (lastDeliveryReport.StatusId == 4003) //4003: RD สำเร็จ
+        if (lastDeliveryReport.StatusId == (int)TransferRdStatus.Accepted) //4003: RD สำเร็จ
         {
-            taskDetail.RdstatusId = 9999;
+            taskDetail.RdstatusId = (int)DeliveryStatus.Completed;
             eventHistoryType = EventHistoryType.RdApproved;
             shouldPublishWebhook = true; // กำหนดให้ยิง Webhook เมื่อสำเร็จ
         } 
-        else if (lastDeliveryReport.StatusId == 4004) // 4004: RD ไม่สำเร็จ
+        else if (lastDeliveryReport.StatusId == (int)TransferRdStatus.Rejected) // 4004: RD ไม่สำเร็จ
         {
             // Failure maps to 9401 and writes a rejected timeline entry, but no webhook.
             taskDetail.RdstatusId = 9401;
@@ -146,7 +146,7 @@ public class ProcessRdCommandHandler : CommandHandler,
             // event to recheck the response later.
             taskDetail.RdstatusId = lastDeliveryReport.StatusId;
 
-            if (taskDetail.RdstatusId == 4002) //4002: รอ RD ตอบกลับ
+            if (taskDetail.RdstatusId == (int)TransferRdStatus.Acknowledged) //4002: รอ RD ตอบกลับ
             {
                 eventHistoryType = EventHistoryType.RdWaiting;
                 await eventBus.PublishAsync(new HandleRDResponseOneHoursEvent(lastDeliveryReport.ConversationId, lastDeliveryReport.MessageId, company.TaxId, 1), false);

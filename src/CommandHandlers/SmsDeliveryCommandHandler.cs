@@ -89,7 +89,7 @@ public class SmsDeliveryCommandHandler : CommandHandler,
         smsDeliveryReport.SmstemplateId = product.SmstemplateId.Value;
         // Validate picks 2003 for an accepted send and 9203 for a failed one; the detail gets the
         // same code below.
-        smsDeliveryReport.StatusId = request.Validate ? 2003 : 9203;
+        smsDeliveryReport.StatusId = request.Validate ? (int)DeliveryStatus.QueuingSendSms : (int)DeliveryStatus.ErrorSendSms;
         smsDeliveryReport.Message = request.Message;
         smsDeliveryReport.DateSent = now;
 
@@ -99,7 +99,7 @@ public class SmsDeliveryCommandHandler : CommandHandler,
         smsDeliveryReportRepository.Add(smsDeliveryReport);
 
         //Update JobTaskDetail
-        taskDetail.SmsstatusId = request.Validate ? 2003 : 9203;
+        taskDetail.SmsstatusId = request.Validate ? (int)DeliveryStatus.QueuingSendSms : (int)DeliveryStatus.ErrorSendSms;
         taskDetail.DateModified = now;
         // The detail's completion date is cleared because a new SMS send has reopened it.
         taskDetail.DateCompleted = null;
@@ -143,16 +143,16 @@ public class SmsDeliveryCommandHandler : CommandHandler,
         // and keeps the provider message on the timeline.
         if (request.IsSuccess)
         {
-            taskDetail.SmsstatusId = 9999;
-            smsDeliveryReport.StatusId = 9999;
+            taskDetail.SmsstatusId = (int)DeliveryStatus.Completed;
+            smsDeliveryReport.StatusId = (int)DeliveryStatus.Completed;
             smsDeliveryReport.DateCompleted = now;
 
             shouldPublishWebhook = true;
         }
         else
         {
-            taskDetail.SmsstatusId = 9203;
-            smsDeliveryReport.StatusId = 9203;
+            taskDetail.SmsstatusId = (int)DeliveryStatus.ErrorSendSms;
+            smsDeliveryReport.StatusId = (int)DeliveryStatus.ErrorSendSms;
         }
 
         taskDetail.DateModified = now;

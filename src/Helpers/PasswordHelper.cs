@@ -7,14 +7,12 @@ public static class PasswordHelper
         if (string.IsNullOrEmpty(taxId) || string.IsNullOrEmpty(customerType))
             return string.Empty;
 
-        string result = customerType.ToUpperInvariant() switch
+        return customerType.ToUpperInvariant() switch
         {
             "TXID" => taxId.Length < 13 ? string.Empty : taxId[..13],
             "NIDN" => taxId.Length < 4 ? string.Empty : taxId[(taxId.Length - 4)..],
             "CCPT" => taxId,
             _ => string.Empty
         };
-
-        return result;
     }
 }
