@@ -246,7 +246,7 @@ namespace eTaxGo.Core.Domain.CommandHandlers
         /// </summary>
         private async Task<string?> GetCompanyFlagByTaxId(string companyTaxId)
         {
-            var profile = await _rdProfileRepository.FindByCompanyCodeAsync(companyTaxId);
+            var profile = await _rdProfileRepository.FindByTaxIdAsync(companyTaxId);
             var fullProfileName = profile?.ProfileCode ?? "";
             if (fullProfileName.Length < 2)
             {

@@ -7,9 +7,8 @@ namespace eTaxGo.Core.Domain.Interfaces
     {
         Task<RdProfile?> FindByProfileCodeAsync(string profileCode);
         /// <summary>
-        /// The parameter carries a tax id even though the method is named for a company code; null
-        /// means not found.
+        /// Null means not found.
         /// </summary>
-        Task<RdProfile?> FindByCompanyCodeAsync(string companyTaxId);
+        Task<RdProfile?> FindByTaxIdAsync(string companyTaxId);
     }
 }

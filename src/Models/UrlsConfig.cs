@@ -44,9 +44,9 @@ namespace eTaxGo.Core.Domain.Models
                 => $"DocOneFile/info/{name}?companyCode={companyCode}&issueDate={issueDate}";
             public static string DocOneFileInfoV2(string companyCode, string productCode, DateTime fileCycle, List<string> fileNames)
             {
-                string url1 = $"DocOneFile/v2/info?companyCode={companyCode}&productCode={productCode}&fileCycle={fileCycle.ToString("yyyy-MM-dd", new System.Globalization.CultureInfo("en-GB"))}";
+                string url = $"DocOneFile/v2/info?companyCode={companyCode}&productCode={productCode}&fileCycle={fileCycle.ToString("yyyy-MM-dd", new System.Globalization.CultureInfo("en-GB"))}";
                 string fileNameQuery = string.Join("&", fileNames.Select(x => $"fileNames={WebUtility.UrlEncode(x)}"));
-                return url1 + "&" + fileNameQuery;
+                return url + "&" + fileNameQuery;
             }
             public static string DocOneFileInfoById(int id, string companyCode)
                 => $"DocOneFile/info/{id}?companyCode={companyCode}";

@@ -28,25 +28,25 @@ namespace eTaxGo.Core.Domain.Validations
             {
                 // The expected line amount is quantity times unit price minus discount. For
                 // example, 3 × 100 − 20 = 280.
-                var expectedTotalWithoutVat = item.Quantity * item.PricePerItem - item.Discount;
+                var expectedLineAmount = item.Quantity * item.PricePerItem - item.Discount;
 
                 // With VAT included, the expected amount is compared with TotalNetAmount.
                 // Otherwise it is compared with TotalAmount. The comparison is exact, so any
                 // rounding difference in the stored total fails.
                 if (_includedVAT)
                 {
-                    if (expectedTotalWithoutVat != item.TotalNetAmount)
+                    if (expectedLineAmount != item.TotalNetAmount)
                     {
                         context.AddFailure(
-                            $"Item {item.ProductCode}: The calculated amount ({expectedTotalWithoutVat}) does not match AmountWithVatAndExclusion ({item.TotalNetAmount}).");
+                            $"Item {item.ProductCode}: The calculated amount ({expectedLineAmount}) does not match AmountWithVatAndExclusion ({item.TotalNetAmount}).");
                     }
                 }
                 else
                 {
-                    if (expectedTotalWithoutVat != item.TotalAmount)
+                    if (expectedLineAmount != item.TotalAmount)
                     {
                         context.AddFailure(
-                            $"Item {item.ProductCode}: The calculated amount ({expectedTotalWithoutVat}) does not match VatCalculationResult ({item.TotalAmount}).");
+                            $"Item {item.ProductCode}: The calculated amount ({expectedLineAmount}) does not match VatCalculationResult ({item.TotalAmount}).");
                     }
                 }
             });

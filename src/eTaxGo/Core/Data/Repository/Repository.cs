@@ -11,9 +11,9 @@ public class Repository<TEntity>(CoreContext context) : IRepository<TEntity>, ID
     protected readonly CoreContext Db = context;
     protected readonly DbSet<TEntity> DbSet = context.Set<TEntity>();
 
-    public virtual void Add(TEntity obj) => DbSet.Add(obj);
+    public virtual void Add(TEntity entity) => DbSet.Add(entity);
 
-    public virtual void Update(TEntity obj) => DbSet.Update(obj);
+    public virtual void Update(TEntity entity) => DbSet.Update(entity);
 
     public virtual IQueryable<TEntity> GetAll() => DbSet;
 

@@ -2,8 +2,8 @@ namespace eTaxGo.Domain.Core.Interfaces
 {
     public interface IRepository<TEntity> where TEntity : class
     {
-        void Add(TEntity obj);
-        void Update(TEntity obj);
+        void Add(TEntity entity);
+        void Update(TEntity entity);
         IQueryable<TEntity> GetAll();
         Task<TEntity> GetByIdAsync(params object[] keyValues);
         Task<int> SaveChangesAsync();
