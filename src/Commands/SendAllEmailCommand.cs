@@ -21,8 +21,7 @@ public class SendAllEmailCommand : Command
     /// </summary>
     public override bool IsValid()
     {
-        SendAllJobDeatailValidation validation = new();
-        return validation.Validate(Command).IsValid;
+        return new SendAllJobDeatailValidation().Validate(Command).IsValid;
     }
 
 }

@@ -72,18 +72,18 @@ namespace eTaxGo.Core.Domain.Validations
                     // under CCPT fails.
                     return model.BuyerDetail.CustomerType.ToUpper() switch
                     {
-                        "TXID" => taxId?.Length == 13,
-                        "NIDN" => taxId?.Length == 13,
-                        "CCPT" => taxId?.Length == 6 || taxId?.Length == 9,
+                        TaxIdSchemeId.Company => taxId?.Length == 13,
+                        TaxIdSchemeId.Person => taxId?.Length == 13,
+                        TaxIdSchemeId.Foreigner => taxId?.Length == 6 || taxId?.Length == 9,
                         _ => false,
                     };
                 })
                 .WithMessage(model =>
                     model.BuyerDetail.CustomerType?.ToUpper() switch
                     {
-                        "TXID" => "For CustomerType TXID, TaxID must be exactly 13 characters.",
-                        "NIDN" => "For CustomerType NIDN, TaxID must be exactly 13 characters.",
-                        "CCPT" => "For CustomerType CCPT, TaxID must be 6 or 9 characters.",
+                        TaxIdSchemeId.Company => "For CustomerType TXID, TaxID must be exactly 13 characters.",
+                        TaxIdSchemeId.Person => "For CustomerType NIDN, TaxID must be exactly 13 characters.",
+                        TaxIdSchemeId.Foreigner => "For CustomerType CCPT, TaxID must be 6 or 9 characters.",
                         _ => "Invalid CustomerType or TaxID format."
                     }).When(x => x.BuyerDetail != null);
 

@@ -64,13 +64,13 @@ namespace eTaxGo.Core.Domain.Models.Enums
 
     public static class LogTagGroup
     {
-        public static readonly string[] CptCoinPayment = { "Client Portal Coin", "Client Portal Payment" };
-        public static readonly string[] D365BCScenario = { "D365 Business Central", "Integration Scenario" };
-        public static readonly string[] D365BCEventConsumer = { "D365 Business Central", "Event Consumer" };
-        public static readonly string[] ExcelImport = { "MS Excel", "Import" };
-        public static readonly string[] FlowAccountEventConsumer = { "FlowAccount", "Event Consumer" };
-        public static readonly string[] LineDelivery = { "LINE", "Document Delivery" };
-        public static readonly string[] SendJsonFromModal = { "Send JSON", "ETaxGoPortal", "Import" };
+        public static readonly string[] CptCoinPayment = { LogTag.CptCoin, LogTag.CptPayment };
+        public static readonly string[] D365BCScenario = { LogTag.D365BC, LogTag.IntegrationScenario };
+        public static readonly string[] D365BCEventConsumer = { LogTag.D365BC, LogTag.EventConsumer };
+        public static readonly string[] ExcelImport = { LogTag.Excel, LogTag.Import };
+        public static readonly string[] FlowAccountEventConsumer = { LogTag.FlowAccount, LogTag.EventConsumer };
+        public static readonly string[] LineDelivery = { LogTag.LineIntegration, LogTag.DocumentDelivery };
+        public static readonly string[] SendJsonFromModal = { LogTag.SendJson, LogTag.ETaxGoPortal, LogTag.Import };
 
     }
 }
