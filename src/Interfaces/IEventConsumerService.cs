@@ -10,8 +10,7 @@ public interface IEventConsumerService
 {
     Task<bool> ConsumeD365BusinessCentralEvent(D365EventConsumeModel request);
     /// <summary>
-    /// The hour argument appears to select which scheduled integration settings run in this pass,
-    /// in the same way as GetCronSettingFromCore.
+    /// Runs the integration settings scheduled for the given hour, as GetCronSettingFromCore does.
     /// </summary>
     Task<bool> ConsumeFlowAccountEvent(int hour);
 }

@@ -23,7 +23,7 @@ public interface IFileService
     Task WriteAllTextAsync(string path, string? contents, System.Text.Encoding? encoding = null, CancellationToken cancellationToken = default);
     Task CreateDirectoryAsync(string path);
     /// <summary>
-    /// Synchronous check, kept alongside ExistsAsync.
+    /// Synchronous counterpart of ExistsAsync.
     /// </summary>
     bool Exists(string path);
     /// <summary>

@@ -6,8 +6,7 @@ namespace eTaxGo.Core.Domain.Interfaces
     public interface IQrCodeService
     {
         /// <summary>
-        /// Both the default and the actual company code are passed, and the parameter names are
-        /// kept as they stand.
+        /// Both the default and the actual company code are passed.
         /// </summary>
         Task<QrCodeResponseViewModel> GenerateLineLiffQrCodeAsync(Guid companyGuid, string defultCompanyCode, string companyCode, string companyName);
     }

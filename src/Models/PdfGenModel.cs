@@ -93,7 +93,7 @@ public class PdfGenModelContent
 	/// </summary>
 	public long OrderId { get; set; }
     public int OrderType { get; set; }
-    public long? RefOrderId { get; set; } = default;
+    public long? RefOrderId { get; set; }
     public string OrderNo { get; set; }
     public string Subject { get; set; }
     public int StatusId { get; set; }

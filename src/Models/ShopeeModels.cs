@@ -369,10 +369,6 @@ public class ShopeeImageInfo
     public string ImageUrl { get; set; }
 }
 
-/// <summary>
-/// Uses nullable reference annotations, unlike the order and item types around it, so the compiler
-/// warns on unchecked reads.
-/// </summary>
 public class ShopeePackage
 {
     [JsonProperty("group_shipment_id")]

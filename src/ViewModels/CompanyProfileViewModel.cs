@@ -45,7 +45,7 @@ public class CompanyProfileViewModel
     /**  multiple business use thsi props while merge branch in same profile. use when load profile detail
      * Fix: IsFromAddProfile use only for exist profile from sideMenu
      */
-    public bool IsFromAddProfile { get; set; } = false;
+    public bool IsFromAddProfile { get; set; }
     /// <summary>
     /// Marks whether a certificate has been uploaded.
     /// </summary>

@@ -8,10 +8,7 @@ public class UserInfoViewModel : IUser
     public string CompanyCode { get; set; }
     public string CompanyName { get; set; }
     public string CompanyImage { get; set; }
-    /// <summary>
-    /// Access level is 0 unless it is set.
-    /// </summary>
-    public int AccessLevel { get; set; } = 0;
+    public int AccessLevel { get; set; }
     public bool IsActive { get; set; }
     public string EmailAddress { get; set; }
     public int DayOfRecordDisplay { get; set; }

@@ -43,9 +43,6 @@ public class JobTaskDetailViewModel : Schedulable
     public DeliveryStatus SmsStatusId { get; set; } = DeliveryStatus.Waiting;
     public TransferRdStatus TransferRdStatus { get; set; } = TransferRdStatus.Waiting;
 
-    /// <summary>
-    /// Internal, so only code in this assembly can read or set it.
-    /// </summary>
     internal string? CompanyCode { get; set; }
     
 
@@ -56,11 +53,8 @@ public class JobTaskDetailViewModel : Schedulable
     public bool? CanEditEmail { get; set; } 
     public bool? CanCompanyEditSmsTelNo { get; set; }
     public bool? CanEditSmsTelNo { get; set; }
-    public bool IsDowloadPdf { get; set;} = false;
-    public bool IsDowloadXml { get; set; } = false;
-    /// <summary>
-    /// May be null; code reading it must handle that.
-    /// </summary>
+    public bool IsDowloadPdf { get; set;}
+    public bool IsDowloadXml { get; set; }
     public List<string>? EmailAddresses { get; set; }
     public string? RefDocumentNo { get; set; }
     public string? TemplateToken { get; set; }
@@ -77,8 +71,5 @@ public class JobTaskDetailViewModel : Schedulable
     public string? Remark { get; set; }
     public CustomerDetail? CustomerDetail { get; set; }
 
-    /// <summary>
-    /// Not initialised, so it stays null until assigned.
-    /// </summary>
     public List<JobTaskDetailItemDto> JobTaskDetailItems { get; set; }
 }
