@@ -1,4 +1,5 @@
 using eTaxGo.Domain.Core.Models;
+using Microsoft.AspNetCore.Mvc;
 
 namespace eTaxGo.Core.Domain.Interfaces
 {

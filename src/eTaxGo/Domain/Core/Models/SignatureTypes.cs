@@ -81,10 +81,6 @@ namespace eTaxGo.Domain.Core.Models
     {
     }
 
-    public class FileResult
-    {
-    }
-
     public class FlowAccountIntegrationSetting
     {
     }
